@@ -514,7 +514,7 @@ public class bikeSelect : MonoBehaviour {
 
         if (lvlIndex == 0)
         {
-            Application.LoadLevel("Desert");
+            Application.LoadLevel("cityGameplay");
         }
         else if (lvlIndex == 1)
         {
@@ -522,7 +522,7 @@ public class bikeSelect : MonoBehaviour {
         }
         else if (lvlIndex == 2)
         {
-            Application.LoadLevel("cityGameplay");
+            Application.LoadLevel("Desert");
         }
     }
     public void selectLevel()
@@ -653,7 +653,7 @@ public class bikeSelect : MonoBehaviour {
             Models[i].SetActive(false);
         }
         SoundManager.SM.buttonClick();
-        ModelIndex = 1;
+        ModelIndex = 2;
         Models[ModelIndex].SetActive(true);
         ModelInfo();
     }
@@ -665,7 +665,7 @@ public class bikeSelect : MonoBehaviour {
             Models[i].SetActive(false);
         }
         SoundManager.SM.buttonClick();
-        ModelIndex = 2;
+        ModelIndex = 1;
         Models[ModelIndex].SetActive(true);
         ModelInfo();
     }
