@@ -70,6 +70,7 @@ public class AdTests : GameTest
         show.m_adManager = demo.AddComponent<CallAdManager>();
         Host.Step();
         Assert.Equal(2, Count("Level loaded: 1"));
+        // The load dropped the demo, but its handlers stay until it is disabled.
         listener.AdDestroyed();
         Assert.Equal(3, Count("Level loaded: 1"));
         demo.SetActive(false);
