@@ -47,6 +47,7 @@ public class AdMobCustom : MonoBehaviour
 
         admobInterstitial.OnAdLoaded += (sender, args) =>
         {
+            admobInterstitialLoading = false;
             // If ShowInterstitial was called before loading finished, the ad is shown as soon as
             // it arrives instead of being kept as loaded.
             if (showAdmobInterstitial)

@@ -31,6 +31,10 @@ public class AdTests : GameTest
         AdsManager.SharedObject().ShowAdmobInterstitial();
         Host.Wait(3f);
         Assert.Equal(1, Count("Ad: interstitial shown"));
+        AdMobCustom.instance.LoadAdmobIntertitialAd();
+        Host.Step();
+        AdsManager.SharedObject().ShowAdmobInterstitial();
+        Assert.Equal(2, Count("Ad: interstitial shown"));
     }
 
     [Fact]
