@@ -45,8 +45,7 @@ public class DemoAdShow : MonoBehaviour
     private void LoadNextLevel()
     {
         // UIManager.cur is used as the scene index, so the level in progress restarts.
-        int curLevel = UIManager.cur;
-        Application.LoadLevel(curLevel);
+        Application.LoadLevel(UIManager.cur);
     }
     
     private void AdStarted()
@@ -57,7 +56,6 @@ public class DemoAdShow : MonoBehaviour
     private void AdError()
     {
         // Same as closing the ad, so play goes on when no ad can be shown.
-        int curLevel = UIManager.cur;
-        Application.LoadLevel(curLevel);
+        Application.LoadLevel(UIManager.cur);
     }
 }
