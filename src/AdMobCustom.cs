@@ -13,7 +13,7 @@ public class AdMobCustom : MonoBehaviour
     private bool loadAndShowAdmobInsterstitial = false;
     private bool admobInterstitialLoaded = false;
     private bool admobInterstitialLoading = false;
-    private string admobInterstitialIDs = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+    private string admobInterstitialID = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 
     public static AdMobCustom instance;
 
@@ -41,7 +41,7 @@ public class AdMobCustom : MonoBehaviour
             return;
         }
         admobInterstitialLoading = true;
-        admobInterstitial = new InterstitialAd(admobInterstitialIDs);
+        admobInterstitial = new InterstitialAd(admobInterstitialID);
         AdRequest request = new AdRequest.Builder().Build();
         admobInterstitial.LoadAd(request);
 
